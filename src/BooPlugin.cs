@@ -35,7 +35,7 @@ namespace Miyagi.Scripting.Boo
 			}
 		}
 
-        protected override System.Reflection.Assembly CreateAssembly(Miyagi.Controls.Events.EventScriptingScheme def)
+        protected override Assembly CreateAssembly(EventScriptingScheme def)
         {
             // The provider is disposed once the base overload returns, so each compilation gets
             // its own provider.
