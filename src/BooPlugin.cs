@@ -41,8 +41,7 @@ namespace Miyagi.Scripting.Boo
             // its own provider.
             using (BooCodeProvider provider = new BooCodeProvider())
             {
-                CompilerParameters param = new CompilerParameters();
-                return CreateAssembly(def, provider, param);
+                return CreateAssembly(def, provider, new CompilerParameters());
             }
         }
 	}
